@@ -18,10 +18,10 @@ namespace DorneNo.Model
         [JsonPropertyName("datum")]
         public string Datum { get; set; }
         [JsonPropertyName("startuur")]
-        [JsonConverter(typeof(StringToDateTimeCoverter))]
+        [JsonConverter(typeof(StringToDateTimeConverter))]
         public DateTime StartUur { get; set; }
         [JsonPropertyName("einduur")]
-        [JsonConverter(typeof(StringToDateTimeCoverter))]
+        [JsonConverter(typeof(StringToDateTimeConverter))]
         public DateTime EindUur { get; set; }
         [JsonPropertyName("dagdeel")]
         public string Dagdeel { get; set; }

@@ -46,7 +46,7 @@ namespace DorneNo.Model
         [JsonPropertyName("knownDivisions")]
         public string[] KnownDivisions { get; set; }
         [JsonPropertyName("headNurse")]
-        public Nurse HeadNurse { get; set; }
+        public HeadNurse HeadNurse { get; set; }
         [JsonPropertyName("feedbackEnabled")]
         public bool FeedbackEnabled { get; set; }
         /// <summary>

@@ -2,6 +2,14 @@ using System;
 
 namespace DorneNo.Model.Annotations
 {
+    /// <summary>
+    /// Marks a method that raises PropertyChanged for the property name it is given.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class NotifyPropertyChangedInvocatorAttribute : Attribute
+    {
+    }
+
     public enum AssertionConditionType
     {
         IS_TRUE = 0,

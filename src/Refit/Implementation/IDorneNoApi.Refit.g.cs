@@ -732,6 +732,66 @@ namespace Refit.Implementation
                 var resp = (global::System.Threading.Tasks.Task)func(Client, arguments);
                 await resp.ConfigureAwait(false);
             }
+
+            /// <inheritdoc />
+            void global::DorneNo.Model.Api.IDorneNoApi.GetAllePatienten()
+            {
+                throw new global::System.NotImplementedException("Either this method has no Refit HTTP method attribute or you've used something other than a string literal for the 'path' argument.");
+            }
+
+            /// <inheritdoc />
+            void global::DorneNo.Model.Api.IDorneNoApi.GetFoto(string patientSsin)
+            {
+                throw new global::System.NotImplementedException("Either this method has no Refit HTTP method attribute or you've used something other than a string literal for the 'path' argument.");
+            }
+
+            /// <inheritdoc />
+            void global::DorneNo.Model.Api.IDorneNoApi.GetProfiel(string patientSsin)
+            {
+                throw new global::System.NotImplementedException("Either this method has no Refit HTTP method attribute or you've used something other than a string literal for the 'path' argument.");
+            }
+
+            /// <inheritdoc />
+            void global::DorneNo.Model.Api.IDorneNoApi.GetEula()
+            {
+                throw new global::System.NotImplementedException("Either this method has no Refit HTTP method attribute or you've used something other than a string literal for the 'path' argument.");
+            }
+
+            /// <inheritdoc />
+            void global::DorneNo.Model.Api.IDorneNoApi.GetEulaAccept(int eulaId)
+            {
+                throw new global::System.NotImplementedException("Either this method has no Refit HTTP method attribute or you've used something other than a string literal for the 'path' argument.");
+            }
+
+            /// <inheritdoc />
+            void global::DorneNo.Model.Api.IDorneNoApi.GetLatestEulaAccept()
+            {
+                throw new global::System.NotImplementedException("Either this method has no Refit HTTP method attribute or you've used something other than a string literal for the 'path' argument.");
+            }
+
+            /// <inheritdoc />
+            void global::DorneNo.Model.Api.IDorneNoApi.GetAuthenticationSsinByCentraalId(int centraalId)
+            {
+                throw new global::System.NotImplementedException("Either this method has no Refit HTTP method attribute or you've used something other than a string literal for the 'path' argument.");
+            }
+
+            /// <inheritdoc />
+            void global::DorneNo.Model.Api.IDorneNoApi.GetLogin()
+            {
+                throw new global::System.NotImplementedException("Either this method has no Refit HTTP method attribute or you've used something other than a string literal for the 'path' argument.");
+            }
+
+            /// <inheritdoc />
+            void global::DorneNo.Model.Api.IDorneNoApi.GetLogout()
+            {
+                throw new global::System.NotImplementedException("Either this method has no Refit HTTP method attribute or you've used something other than a string literal for the 'path' argument.");
+            }
+
+            /// <inheritdoc />
+            void global::DorneNo.Model.Api.IDorneNoApi.GetMail()
+            {
+                throw new global::System.NotImplementedException("Either this method has no Refit HTTP method attribute or you've used something other than a string literal for the 'path' argument.");
+            }
         }
     }
 }

@@ -8,13 +8,6 @@
 
 namespace Refit.Implementation
 {
-    /// <inheritdoc />
-    [global::System.Reflection.Obfuscation(Exclude=true, ApplyToMembers=true)]
-    [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
-    [global::System.Diagnostics.DebuggerNonUserCode]
-    [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    [global::System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "This type doesn't live in user code")]
-    [global::DorneNo.ModelRefitInternalGenerated.Preserve]
     internal static partial class Generated
     {
         /// <inheritdoc />
