@@ -14,15 +14,18 @@ namespace DorneNo.Model.Tests
 {
     /// <summary>
     /// Stands in for the back ends inside a test: each request must match the next expected one
-    /// (method, path and query, Authorization header, body), and is answered with its wire JSON.
+    /// (method, path and query, Authorization header), and is answered with its wire JSON. The
+    /// bodies sent are kept, in order, for the test to check.
     /// </summary>
     public sealed class WireHandler : HttpMessageHandler
     {
-        private readonly Queue<(string Method, string PathAndQuery, string Authorization, string Body, HttpStatusCode Status, string Json)> _expected = new();
+        private readonly Queue<(string Method, string PathAndQuery, string Authorization, HttpStatusCode Status, string Json)> _expected = new();
 
-        public WireHandler Expect(string method, string pathAndQuery, string json, string authorization = "Bearer access-1", string body = null, HttpStatusCode status = HttpStatusCode.OK)
+        public List<string> Bodies { get; } = new();
+
+        public WireHandler Expect(string method, string pathAndQuery, string json = "", string authorization = "Bearer access-1", HttpStatusCode status = HttpStatusCode.OK)
         {
-            _expected.Enqueue((method, pathAndQuery, authorization, body, status, json));
+            _expected.Enqueue((method, pathAndQuery, authorization, status, json));
             return this;
         }
 
@@ -34,12 +37,12 @@ namespace DorneNo.Model.Tests
             Assert.Equal(expected.Method, request.Method.Method);
             Assert.Equal(expected.PathAndQuery, request.RequestUri.PathAndQuery);
             Assert.Equal(expected.Authorization, request.Headers.Authorization?.ToString());
-            if (expected.Body != null)
-                Assert.Equal(expected.Body, await request.Content.ReadAsStringAsync(cancellationToken));
+            if (request.Content != null)
+                Bodies.Add(await request.Content.ReadAsStringAsync(cancellationToken));
             return new HttpResponseMessage(expected.Status)
             {
                 RequestMessage = request,
-                Content = new StringContent(expected.Json ?? "", Encoding.UTF8, "application/json"),
+                Content = new StringContent(expected.Json, Encoding.UTF8, "application/json"),
             };
         }
 
