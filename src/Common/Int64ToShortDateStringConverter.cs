@@ -7,10 +7,12 @@ namespace DorneNo.Model.Common
 {
     /// <summary>
     /// Reads milliseconds since 1970-01-01 UTC as the local date "dd/MM/yyyy"; null reads as null.
+    /// The milliseconds are turned into a date by LongToDateTimeConverter.
     /// </summary>
     public class Int64ToShortDateStringConverter : JsonConverter<string>
     {
         private const string Format = "dd/MM/yyyy";
+        private static readonly LongToDateTimeConverter Millis = new LongToDateTimeConverter();
 
         public override bool HandleNull => true;
 
@@ -18,7 +20,7 @@ namespace DorneNo.Model.Common
         {
             if (reader.TokenType == JsonTokenType.Null)
                 return null;
-            return DateTimeOffset.FromUnixTimeMilliseconds(reader.GetInt64()).LocalDateTime.ToString(Format, CultureInfo.InvariantCulture);
+            return Millis.Read(ref reader, typeof(DateTime), options).ToString(Format, CultureInfo.InvariantCulture);
         }
 
         public override void Write(Utf8JsonWriter writer, string value, JsonSerializerOptions options)
@@ -28,8 +30,7 @@ namespace DorneNo.Model.Common
                 writer.WriteNullValue();
                 return;
             }
-            var date = DateTime.ParseExact(value, Format, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-            writer.WriteNumberValue(new DateTimeOffset(date).ToUnixTimeMilliseconds());
+            Millis.Write(writer, DateTime.ParseExact(value, Format, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal), options);
         }
     }
 }
