@@ -18,13 +18,12 @@ namespace StandInServer
                 return item.DeepClone();
             }
 
-            async Task<IResult> Replace(HttpRequest request, string list, string id)
+            IResult Replace(string list, string id, JsonNode item)
             {
                 var items = standIn.List(list);
                 var index = items.IndexOf(StandIn.FindById(items, id));
                 if (index < 0)
                     return StandIn.NotFound();
-                var item = await StandIn.Body(request);
                 item["id"] = id;
                 items[index] = item;
                 return StandIn.Json(item.DeepClone());
@@ -45,7 +44,7 @@ namespace StandInServer
                 if (add)
                     app.MapPost(route, async (HttpRequest request) => StandIn.Json(Add(list, await StandIn.Body(request))));
                 if (replace)
-                    app.MapPut($"{route}/{{id}}", (HttpRequest request, string id) => Replace(request, list, id));
+                    app.MapPut($"{route}/{{id}}", async (HttpRequest request, string id) => Replace(list, id, await StandIn.Body(request)));
                 if (delete)
                     app.MapDelete($"{route}/{{id}}", (string id) => Delete(list, id));
             }
@@ -85,12 +84,10 @@ namespace StandInServer
             app.MapPost("/secured/toegangsrechten", async (HttpRequest request) =>
             {
                 var recht = await StandIn.Body(request);
-                var items = standIn.List("toegangsrechten");
-                var index = items.IndexOf(StandIn.FindById(items, (string)recht["id"]));
-                if (index < 0)
-                    return StandIn.Json(Add("toegangsrechten", recht));
-                items[index] = recht;
-                return StandIn.Json(recht.DeepClone());
+                var id = (string)recht["id"];
+                return StandIn.FindById(standIn.List("toegangsrechten"), id) == null
+                    ? StandIn.Json(Add("toegangsrechten", recht))
+                    : Replace("toegangsrechten", id, recht);
             });
             app.MapDelete("/secured/toegangsrechten/{id}", (string id) => Delete("toegangsrechten", id));
 
@@ -107,7 +104,7 @@ namespace StandInServer
             });
             app.MapDelete("/secured/dossierRechten/{id}", (string id) =>
                 standIn.List("dossieronderdelen").Select(section => section["dossierRechten"]?.AsArray())
-                    .FirstOrDefault(rechten => rechten != null && rechten.Remove(StandIn.FindById(rechten, id))) != null
+                    .Any(rechten => rechten != null && rechten.Remove(StandIn.FindById(rechten, id)))
                     ? Results.Ok()
                     : StandIn.NotFound());
 

@@ -81,16 +81,16 @@ namespace StandInServer
             app.MapPost($"{Patient}/ingeplandeZorgen", (string ssin, string startOfWeek) => For(ssin, _ =>
             {
                 var start = StandIn.Date(startOfWeek);
-                var items = Items(ssin, "ingeplandeZorgen").ToList();
+                var items = Items(ssin, "ingeplandeZorgen").Select(item => (Item: item, Day: StandIn.Date((string)item["datum"]))).ToList();
                 var week = new JsonObject();
                 for (var day = start; day < start.AddDays(7); day = day.AddDays(1))
-                    week[day.ToString("yyyy-MM-dd")] = StandIn.Copy(items.Where(item => StandIn.Date((string)item["datum"]) == day));
+                    week[day.ToString("yyyy-MM-dd")] = StandIn.Copy(items.Where(item => item.Day == day).Select(item => item.Item));
                 return StandIn.Json(new JsonObject
                 {
-                    ["zorgTypes"] = new JsonArray(items.Select(item => (string)item["zorg"]).Distinct().Select(zorg => (JsonNode)zorg).ToArray()),
+                    ["zorgTypes"] = new JsonArray(items.Select(item => (string)item.Item["zorg"]).Distinct().Select(zorg => (JsonNode)zorg).ToArray()),
                     ["ingeplandeZorgenWeekView"] = week,
-                    ["hasPrev"] = items.Any(item => StandIn.Date((string)item["datum"]) < start),
-                    ["hasNext"] = items.Any(item => StandIn.Date((string)item["datum"]) >= start.AddDays(7)),
+                    ["hasPrev"] = items.Any(item => item.Day < start),
+                    ["hasNext"] = items.Any(item => item.Day >= start.AddDays(7)),
                 });
             }));
 
@@ -98,10 +98,11 @@ namespace StandInServer
             JsonNode Parameters(string ssin, string from)
             {
                 var result = standIn.Section(ssin, "parameterszondertime")?.DeepClone();
-                if (result != null && !string.IsNullOrEmpty(from))
-                    foreach (var parameter in result["parameters"].AsArray())
-                        parameter["parameters"] = StandIn.Copy(parameter["parameters"].AsArray()
-                            .Where(value => (long)value["tijdstip"] >= StandIn.Millis(StandIn.Date(from))));
+                if (result == null || string.IsNullOrEmpty(from))
+                    return result;
+                var lowest = StandIn.Millis(StandIn.Date(from));
+                foreach (var parameter in result["parameters"].AsArray())
+                    parameter["parameters"] = StandIn.Copy(parameter["parameters"].AsArray().Where(value => (long)value["tijdstip"] >= lowest));
                 return result;
             }
 
@@ -139,15 +140,17 @@ namespace StandInServer
             }));
 
             // Care dossiers of one type.
+            IEnumerable<JsonNode> Dossiers(string ssin, string typeZorg) =>
+                (standIn.Data["zorgdossiers"]?[ssin]?.AsArray() ?? new JsonArray()).Where(dossier => (string)dossier["type"] == typeZorg);
+
             IResult Dossier(string ssin, string typeZorg, string dossierId, Func<JsonNode, JsonNode> part) => For(ssin, _ =>
-                (standIn.Data["zorgdossiers"]?[ssin]?.AsArray() ?? new JsonArray())
-                    .FirstOrDefault(dossier => (string)dossier["id"] == dossierId && (string)dossier["type"] == typeZorg) is JsonNode found
+                Dossiers(ssin, typeZorg)
+                    .FirstOrDefault(dossier => (string)dossier["id"] == dossierId) is JsonNode found
                     ? StandIn.Json(part(found)?.DeepClone())
                     : StandIn.NotFound());
 
             app.MapGet($"{Patient}/{{typeZorg}}/dossiers", (string ssin, string typeZorg) => For(ssin, _ =>
-                StandIn.Json(new JsonArray((standIn.Data["zorgdossiers"]?[ssin]?.AsArray() ?? new JsonArray())
-                    .Where(dossier => (string)dossier["type"] == typeZorg)
+                StandIn.Json(new JsonArray(Dossiers(ssin, typeZorg)
                     .Select(dossier => new JsonObject
                     {
                         ["id"] = dossier["id"].DeepClone(),
@@ -168,8 +171,7 @@ namespace StandInServer
             }));
 
             // Messages: what feedback and external parameters sent, newest first.
-            JsonArray Messages(string ssin) =>
-                (standIn.Data["messages"] ??= new JsonObject())[ssin] as JsonArray ?? (JsonArray)(standIn.Data["messages"][ssin] = new JsonArray());
+            JsonArray Messages(string ssin) => (JsonArray)(standIn.Data["messages"][ssin] ??= new JsonArray());
 
             void AddMessage(JsonObject patient, string soort, string inhoud) => Messages((string)patient["insz"]).Add(new JsonObject
             {

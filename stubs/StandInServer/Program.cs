@@ -13,11 +13,16 @@ var app = builder.Build();
 var standIn = new StandIn(dataFile);
 
 // Prints each request, and refuses every /secured route without a live Bearer token.
+static string BearerToken(HttpRequest request)
+{
+    var header = request.Headers.Authorization.ToString();
+    return header.StartsWith("Bearer ") ? header["Bearer ".Length..] : null;
+}
+
 app.Use(async (context, next) =>
 {
     Console.WriteLine($"{context.Request.Method} {context.Request.Path}{context.Request.QueryString}");
-    var header = context.Request.Headers.Authorization.ToString();
-    var token = header.StartsWith("Bearer ") ? header["Bearer ".Length..] : null;
+    var token = BearerToken(context.Request);
     if (token != null && standIn.Tokens.TryGetValue(token, out var session))
         context.Items["session"] = session;
     else if (context.Request.Path.StartsWithSegments("/secured"))
@@ -74,8 +79,7 @@ app.MapGet("/secured/authentication/ssin/{patientId}", (string patientId) =>
 
 app.MapGet("/unsecured/logout", (HttpContext context) =>
 {
-    var header = context.Request.Headers.Authorization.ToString();
-    standIn.Tokens.Remove(header.StartsWith("Bearer ") ? header["Bearer ".Length..] : "");
+    standIn.Tokens.Remove(BearerToken(context.Request) ?? "");
     return Results.Ok();
 });
 
