@@ -13,7 +13,7 @@ namespace DorneNo.Model.Tests
     {
         private static readonly JsonSerializerOptions Options = SystemTextJsonContentSerializer.GetDefaultJsonSerializerOptions();
 
-        private static T Read<T>(string json) => JsonSerializer.Deserialize<T>(json, Options);
+        private static T Read<T>(string json) => WireHandler.Read<T>(json);
 
         private static JsonNode Written<T>(T value) => JsonNode.Parse(JsonSerializer.Serialize(value, Options));
 

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Text.Json;
-using Refit;
 using Xunit;
 
 namespace DorneNo.Model.Tests
@@ -11,9 +9,7 @@ namespace DorneNo.Model.Tests
     /// </summary>
     public class DisplayRuleTests
     {
-        private static readonly JsonSerializerOptions Options = SystemTextJsonContentSerializer.GetDefaultJsonSerializerOptions();
-
-        private static T Read<T>(string json) => JsonSerializer.Deserialize<T>(json, Options);
+        private static T Read<T>(string json) => WireHandler.Read<T>(json);
 
         [Fact]
         public void MedicationColumnsSkipBlankMomentsAndSchemaTakesTheFirstFilledOne()

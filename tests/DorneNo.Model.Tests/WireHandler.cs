@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using System.Text;
+using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
 using DorneNo.Model;
@@ -30,6 +31,11 @@ namespace DorneNo.Model.Tests
         }
 
         public bool Done => _expected.Count == 0;
+
+        /// <summary>
+        /// Reads wire JSON with the options Refit reads with.
+        /// </summary>
+        public static T Read<T>(string json) => JsonSerializer.Deserialize<T>(json, SystemTextJsonContentSerializer.GetDefaultJsonSerializerOptions());
 
         protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
         {
