@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Text;
 using System.Text.Json;
 using System.Text.Json.Serialization;
@@ -25,8 +26,8 @@ namespace DorneNo.Model
         public string? MessageInhoud { get; set; }
 
         /// <summary>
-        /// Feedback yields its text, ExterneParameter yields HTML markup, and any other Soort
-        /// returns MessageInhoud unchanged.
+        /// Feedback yields its text, ExterneParameter yields HTML markup with its texts
+        /// HTML-encoded, and any other Soort returns MessageInhoud unchanged.
         /// </summary>
         public string? ParsedMessage
         {
@@ -46,24 +47,24 @@ namespace DorneNo.Model
                         // "Bovendruk / Onderdruk: 120,5 / 80".
                         if (parameters[0].SelectedParameterType.Id == "1") // BD/OD
                         {
-                            sb.Append($"<b>Bovendruk / Onderdruk</b>: {(!string.IsNullOrEmpty(parameters[0].Waarde)? parameters[0].Waarde.Replace('.', ',') : "-")}");
+                            sb.Append($"<b>Bovendruk / Onderdruk</b>: {(!string.IsNullOrEmpty(parameters[0].Waarde)? WebUtility.HtmlEncode(parameters[0].Waarde).Replace('.', ',') : "-")}");
                             if (parameters.Length > 1)
                             {
                                 sb.Append(" / ");
-                                sb.Append(string.IsNullOrEmpty(parameters[1].Waarde) ? "-" : parameters[1].Waarde.Replace('.', ','));
+                                sb.Append(string.IsNullOrEmpty(parameters[1].Waarde) ? "-" : WebUtility.HtmlEncode(parameters[1].Waarde).Replace('.', ','));
                             }
                         }
                         else
                         {
                             // This branch keeps the decimal point as sent, unlike the type "1"
                             // branch.
-                            sb.AppendFormat("<b>{0}</b>: {1}", parameters[0].SelectedParameterType.Omschrijving, parameters[0].Waarde);
+                            sb.AppendFormat("<b>{0}</b>: {1}", WebUtility.HtmlEncode(parameters[0].SelectedParameterType.Omschrijving), WebUtility.HtmlEncode(parameters[0].Waarde));
                         }
                         if (!string.IsNullOrEmpty(parameters[0].SelectedParameterType.Eenheid)) {
-                            sb.AppendFormat(" {0}", parameters[0].SelectedParameterType.Eenheid);
+                            sb.AppendFormat(" {0}", WebUtility.HtmlEncode(parameters[0].SelectedParameterType.Eenheid));
                         }
                         // Newlines in the remark become <br/> so they survive in the HTML output.
-                        sb.AppendFormat("<br/><b>Opmerking:</b> {0}", string.IsNullOrEmpty(parameters[0].Opmerking) ? "Geen opmerking" : parameters[0].Opmerking.Replace("\n", "<br/>"));
+                        sb.AppendFormat("<br/><b>Opmerking:</b> {0}", string.IsNullOrEmpty(parameters[0].Opmerking) ? "Geen opmerking" : WebUtility.HtmlEncode(parameters[0].Opmerking).Replace("\n", "<br/>"));
                         return sb.Length > 0 ? sb.ToString() : "";
                     default:
                         return MessageInhoud;

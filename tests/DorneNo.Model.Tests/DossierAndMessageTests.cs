@@ -52,7 +52,8 @@ namespace DorneNo.Model.Tests
         {
             var messages = new JsonArray(
                 new JsonObject { ["soort"] = "ExterneParameter", ["messageInhoud"] = """[{"waarde":"120","parameterType":{"id":"1","eenheid":"mmHg"}},{"waarde":"80"}]""" },
-                new JsonObject { ["soort"] = "Feedback", ["messageInhoud"] = """{"feedbackInhoud":"Goed bezig","tab":"Medicatie"}""" });
+                new JsonObject { ["soort"] = "Feedback", ["messageInhoud"] = """{"feedbackInhoud":"Goed bezig","tab":"Medicatie"}""" },
+                new JsonObject { ["soort"] = "ExterneParameter", ["messageInhoud"] = """[{"waarde":"<35","opmerking":"Pols < 60 & zwak","parameterType":{"id":"2","omschrijving":"Temperatuur","eenheid":""}}]""" });
             var wire = new WireHandler()
                 .Expect("POST", $"{Patient}/feedback/createFeedback")
                 .Expect("POST", $"{Patient}/parameter/createExterneParameter")
@@ -79,6 +80,7 @@ namespace DorneNo.Model.Tests
             var read = (await api.GetCreateFeedback(Ssin)).Results;
             Assert.Equal("<b>Bovendruk / Onderdruk</b>: 120 / 80 mmHg<br/><b>Opmerking:</b> Geen opmerking", read[0].ParsedMessage);
             Assert.Equal("Goed bezig", read[1].ParsedMessage);
+            Assert.Equal("<b>Temperatuur</b>: &lt;35<br/><b>Opmerking:</b> Pols &lt; 60 &amp; zwak", read[2].ParsedMessage);
 
             await api.SendFeedbackMail(new MailMessageRequest { Telefoon = "0470", Feedback = "Dank" });
             Assert.Equal("0470", (string)JsonNode.Parse(wire.Bodies[3])["Telefoon"]);
