@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Text.Json.Serialization;
@@ -62,6 +63,8 @@ namespace DorneNo.Model
         [JsonPropertyName("medicatieSchemaDTOs")]
         public List<MedicatieSchema> MedicatieSchemaDtos { get; set; }
 
+        private Dictionary<int, string> _columns;
+
         /// <summary>
         /// Builds a new map on each read from column number to dose. Moments left empty or
         /// whitespace are left out, so keys can have gaps. For example, if only OcV "1" and Nacht
@@ -114,9 +117,13 @@ namespace DorneNo.Model
                     result.Add(10, Nacht);
                 }
 
-                // Raises a change notice for Columns on every read, so a listener that reads
-                // Columns again on that notice can loop.
-                OnPropertyChanged();
+                // Raises a change notice for Columns only when the doses differ from the last read,
+                // so a listener that reads Columns again on that notice gets no new notice.
+                if (_columns == null || !_columns.SequenceEqual(result))
+                {
+                    _columns = result;
+                    OnPropertyChanged();
+                }
                 return result;
             }
         }

@@ -33,6 +33,11 @@ namespace DorneNo.Model.Tests
             var dafalgan = main.InBeheerMedicatiePerGroep.Single().Medicatie.Single();
             Assert.Equal(new DateTime(2026, 10, 1, 9, 0, 0), dafalgan.Van);
             Assert.Equal(new Dictionary<int, string> { [1] = "1", [9] = "2" }, dafalgan.Columns);
+            var notices = 0;
+            dafalgan.PropertyChanged += (_, _) => { if (++notices < 5) _ = dafalgan.Columns; };
+            dafalgan.AvN = "3";
+            Assert.Equal(new Dictionary<int, string> { [1] = "1", [9] = "3" }, dafalgan.Columns);
+            Assert.Equal(1, notices);
             Assert.Equal(9, dafalgan.MedicatieSchemaDtos.Single().Column);
             Assert.Equal(new Dictionary<int, string> { [10] = "1" }, main.NietInBeheerMedicatie.Single().Columns);
             Assert.Equal("%PDF", Encoding.UTF8.GetString((await api.GetMedicatieSchemaPdf(Ssin)).Pdf));
