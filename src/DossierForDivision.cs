@@ -10,7 +10,7 @@ namespace DorneNo.Model
     /// </summary>
     public class DossierForDivision : IdentifiableEntity
     {
-        [JsonPropertyName("dossierForMainDivision")]
+        [JsonPropertyName("@type")]
         public string Type { get; set; }
         [JsonPropertyName("voorgeschrevenZorgen")]
         public FullVoorgeschrevenZorg[] VoorgeschrevenZorgen { get; set; }
