@@ -33,9 +33,7 @@ namespace DorneNo.Model.Security
         /// </summary>
         public async Task<string?> GetAsync(string key)
         {
-            if (_items.ContainsKey(key))
-                return _items[key];
-            return null;
+            return _items.TryGetValue(key, out var token) ? token : null;
         }
     }
 }
