@@ -36,8 +36,8 @@ namespace DorneNo.Model
                 switch (Soort)
                 {
                     case "Feedback":
-                        var observationDetails = JsonSerializer.Deserialize<Feedback>(MessageInhoud);
-                        return observationDetails.FeedbackInhoud;
+                        var feedback = JsonSerializer.Deserialize<Feedback>(MessageInhoud);
+                        return feedback.FeedbackInhoud;
                     // MessageInhoud holds a JSON array here; the first element drives the label,
                     // unit and remark, and a second element only adds a second value for type "1".
                     case "ExterneParameter":
