@@ -5,7 +5,7 @@ using Xunit;
 namespace DorneNo.Model.Tests
 {
     /// <summary>
-    /// The display rules the jobs hand their callers, read from wire JSON.
+    /// The display rules the model hands its callers, read from wire JSON.
     /// </summary>
     public class DisplayRuleTests
     {
