@@ -9,9 +9,9 @@ namespace DorneNo.Model.Requests
     /// </summary>
     public class PaginatedRequest
     {
-        public PaginatedRequest(int skip)
+        public PaginatedRequest(int maxResults)
         {
-            Skip = skip;
+            Skip = maxResults;
         }
 
         [JsonPropertyName("@type")]
